@@ -20,11 +20,18 @@ namespace ErrorDiagnosticsService
             SmtpClient client = new SmtpClient("mail.diagnostics.example");
             // SendAsync returns at once, so CollectData returns before delivery finishes and send
             // errors never reach the caller.
-            client.SendAsync(mailObj, null);
             client.SendCompleted += new SendCompletedEventHandler(client_SendCompleted);
+            client.SendAsync(mailObj, mailObj);
         }
         private void client_SendCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            MailMessage mailObj = (MailMessage)e.UserState;
+            if (e.Error != null)
+            {
+                System.Console.Error.WriteLine("{0} not sent: {1}", mailObj.Subject, e.Error.Message);
+            }
+            mailObj.Dispose();
+            ((SmtpClient)sender).Dispose();
         }
     }
 }
