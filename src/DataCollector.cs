@@ -20,7 +20,7 @@ namespace ErrorDiagnosticsService
             SmtpClient client = new SmtpClient("mail.diagnostics.example");
             // SendAsync returns at once, so CollectData returns before delivery finishes and send
             // errors never reach the caller.
-            client.SendCompleted += new SendCompletedEventHandler(client_SendCompleted);
+            client.SendCompleted += client_SendCompleted;
             client.SendAsync(mailObj, mailObj);
         }
         private void client_SendCompleted(object sender, AsyncCompletedEventArgs e)
